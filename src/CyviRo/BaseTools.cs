@@ -257,6 +257,10 @@ namespace CyviRo
             {
                 return Color.FromArgb(255, 255, 255);
             }
+            if (colorStr.Length == 3)//三位简写，如#f80即#ff8800
+            {
+                colorStr = new string(new char[] { colorStr[0], colorStr[0], colorStr[1], colorStr[1], colorStr[2], colorStr[2] });
+            }
             for (int i = 0; i < 3; ++i)
             {
                 string str = colorStr.Substring(i * 2, 2);

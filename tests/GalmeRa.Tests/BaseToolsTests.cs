@@ -41,9 +41,10 @@ namespace GalmeRa.Tests
         }
 
         [Fact]
-        public void ConvertColor_HexAndEmptyIsWhite()
+        public void ConvertColor_HexShortHexAndEmptyIsWhite()
         {
             Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), BaseTools.ConvertColor("#ff8000").ToArgb());
+            Assert.Equal(Color.FromArgb(255, 136, 0).ToArgb(), BaseTools.ConvertColor("#f80").ToArgb());
             Assert.Equal(Color.White.ToArgb(), BaseTools.ConvertColor("").ToArgb());
         }
     }
