@@ -86,7 +86,7 @@ namespace CyviRo
 
                 }
             }
-            while (end > begin);
+            while (end >= begin);
             return list;
         }
 
