@@ -25,16 +25,14 @@ namespace CyviRo
                 wResp = (HttpWebResponse)wReq.GetResponse();
 
                 using (Stream s = wResp.GetResponseStream())
+                using (FileStream MyFileSteamObj = new FileStream(SavePath, FileMode.Create, FileAccess.Write))
                 {
-                    FileStream MyFileSteamObj = new FileStream(SavePath, FileMode.Create, FileAccess.Write);
                     byte[] readByte = new byte[512];
                     int iStream = 0;
                     while ((iStream = s.Read(readByte, 0, readByte.Length)) > 0)
                     {
                         MyFileSteamObj.Write(readByte, 0, iStream);
                     }
-                    MyFileSteamObj.Close();
-                    MyFileSteamObj.Dispose();
                 }
                 return true;
             }
@@ -93,8 +91,8 @@ namespace CyviRo
                     }
                 }
 
-                wReqg.ContentType = "application/x-www-form-urlencoded; charset=UTF-8";
-                wReqg.UserAgent = "Mozilla/5.0 (Windows NT 10.0; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/45.0.2454.101 Safari/537.36";
+                wReqg.ContentType = wReqg.ContentType ?? "application/x-www-form-urlencoded; charset=UTF-8";
+                wReqg.UserAgent = wReqg.UserAgent ?? "Mozilla/5.0 (Windows NT 10.0; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/45.0.2454.101 Safari/537.36";
                 wReqg.AllowAutoRedirect = true;
                 if (useCookie)
                 {
