@@ -70,14 +70,14 @@ namespace GalmeRa
                     TianMaoTaoBao_WholePage.common.Helper.KillProcess("Other_WholePage");
                 }
 
-                string str1 = "";
+                string argsStr = "";
                 foreach (var item in args)
                 {
-                    str1 += item + "|";                    
+                    argsStr += item + "|";                    
                 }
-                string[] strArr2 = str1.Split('|');
-                Expiration = Convert.ToDouble(strArr2[6]);
-                Servertime = Convert.ToDouble(strArr2[7]);
+                string[] argsArr = argsStr.Split('|');
+                Expiration = Convert.ToDouble(argsArr[6]);
+                Servertime = Convert.ToDouble(argsArr[7]);
 
                 Application.Run(new Pdd.Fm_UrlCaiji());
             }
@@ -97,15 +97,14 @@ namespace GalmeRa
         /// <summary>
         /// 此方法为记录日志的方法
         /// </summary>
-        /// <param name="param1"></param>
-        /// <param name="param2"></param>
-        public static void WriteLog(string param1, string param2)
+        /// <param name="logType">日志类型</param>
+        /// <param name="logDetail">具体明细错误信息</param>
+        public static void WriteLog(string logType, string logDetail)
         {
-            string projectname = "Log.txt";//代表的是日志文件名称
+            string fileName = "Log.txt";//代表的是日志文件名称
             string currentDir = System.IO.Directory.GetCurrentDirectory(); //代表的是日志的存储路径
-            string path = currentDir + "\\Log\\" + projectname;//日志的全名称
-            string path1 = path;
-            System.IO.File.AppendAllText(path1, string.Format("{0}\t{1}\t{2}\r\n", DateTime.Now, param1, param2), System.Text.Encoding.Default);//参数1表示日志时间，参数2表示的是日志类型(比如：来自于那个方法下的代码异常，需要写明白),参数3表示的是具体明细错误信息
+            string path = currentDir + "\\Log\\" + fileName;//日志的全名称
+            System.IO.File.AppendAllText(path, string.Format("{0}\t{1}\t{2}\r\n", DateTime.Now, logType, logDetail), System.Text.Encoding.Default);//参数1表示日志时间，参数2表示的是日志类型(比如：来自于那个方法下的代码异常，需要写明白),参数3表示的是具体明细错误信息
         }
     }
 }
