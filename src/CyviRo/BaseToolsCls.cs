@@ -25,13 +25,13 @@ namespace CyviRo
                 wResp = (HttpWebResponse)wReq.GetResponse();
 
                 using (Stream s = wResp.GetResponseStream())
-                using (FileStream MyFileSteamObj = new FileStream(SavePath, FileMode.Create, FileAccess.Write))
+                using (FileStream MyFileStreamObj = new FileStream(SavePath, FileMode.Create, FileAccess.Write))
                 {
                     byte[] readByte = new byte[512];
                     int iStream = 0;
                     while ((iStream = s.Read(readByte, 0, readByte.Length)) > 0)
                     {
-                        MyFileSteamObj.Write(readByte, 0, iStream);
+                        MyFileStreamObj.Write(readByte, 0, iStream);
                     }
                 }
                 return true;
@@ -125,8 +125,7 @@ namespace CyviRo
             }
             catch (Exception ex)
             {
-                string strError = ex.Message;
-                return strError;
+                return ex.Message;
             }
         }
 
